@@ -374,7 +374,7 @@ namespace torneTec.Common.BusData.Checker.Interfaces
         /// <param name="checkToEnable">Check to enable with this method</param>
         /// <param name="failureBehaviour">Specifying behavior that should occur on failure of this check.</param>
         /// <since>1.0.0</since>
-        void EnableCheck( torneTec.Common.BusData.Checker.Interfaces.ECheck checkToEnable, ECheckFailureBehavior failureBehaviour );
+        void EnableCheck( ECheck checkToEnable, ECheckFailureBehavior failureBehaviour );
 
         /// <summary>
         /// Enables all checks with failure behavior: Terminate.
@@ -392,7 +392,7 @@ namespace torneTec.Common.BusData.Checker.Interfaces
         /// This method disables a specific check if it is not needed.
         /// </summary>
         /// <param name="checkToDisable">Check to disable with this method</param>
-        void DisableCheck(torneTec.Common.BusData.Checker.Interfaces.ECheck checkToDisable);
+        void DisableCheck(ECheck checkToDisable);
 
         void DisableAllChecks();
 
